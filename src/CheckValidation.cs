@@ -17,8 +17,6 @@ namespace FitnessCenterWPF
 
             foreach (string strName in strNames)
             {
-                isFalse = false;
-
                 if (strName.Length == 0)
                 {
                     isFalse = true;
