@@ -36,9 +36,8 @@ namespace FitnessCenterWPF
         {
             InitializeComponent();
 
-            // Both combo boxes list the enum names in declaration order. The switches below treat
-            // SelectedIndex 0..3 as that same order, so reordering the enum changes which class is
-            // built.
+            // Both combo boxes list the enum names in declaration order, so the switches below read
+            // SelectedIndex as the TraineeType value.
             string[] traineeTypes = Enum.GetNames(typeof(TraineeType));
 
 
@@ -90,7 +89,7 @@ namespace FitnessCenterWPF
 
                 switch (cmbType.SelectedIndex)
                 {
-                    case 0:
+                    case (int)TraineeType.Zumba:
                         ZumbaTrainee zTrainee = new ZumbaTrainee();
 
                         zTrainee.FullName = txtName.Text;
@@ -100,7 +99,7 @@ namespace FitnessCenterWPF
 
                         cTrainee = zTrainee;
                         break;
-                    case 1:
+                    case (int)TraineeType.Boxing:
                         BoxingTrainee bTrainee = new BoxingTrainee();
 
                         bTrainee.FullName = txtName.Text;
@@ -110,7 +109,7 @@ namespace FitnessCenterWPF
 
                         cTrainee = bTrainee;
                         break;
-                    case 2:
+                    case (int)TraineeType.Yoga:
                         YogaTrainee yTrainee = new YogaTrainee();
 
                         yTrainee.FullName = txtName.Text;
@@ -120,7 +119,7 @@ namespace FitnessCenterWPF
 
                         cTrainee = yTrainee;
                         break;
-                    case 3:
+                    case (int)TraineeType.Weightlifting:
                         WeightliftingTrainee wTrainee = new WeightliftingTrainee();
 
                         wTrainee.FullName = txtName.Text;
@@ -238,32 +237,32 @@ namespace FitnessCenterWPF
             // Stays null in the default case, so the grid keeps its previous results.
             IEnumerable<Trainee> sortedClassType = null;
 
-            // Case numbers follow the enum name order added in the constructor. GetType() matches
-            // only the exact class.
+            // SelectedIndex is the TraineeType value, as the constructor adds the names in order.
+            // GetType() matches only the exact class.
             switch (cmbSearch.SelectedIndex)
             {
-                case 0:
+                case (int)TraineeType.Zumba:
                     sortedClassType = traineeList.TraineeLists.Where(
                     (trainee) => trainee.GetType() == typeof(ZumbaTrainee)).
                     OrderBy( trainee => trainee.FullName );
 
                     break;
 
-                case 1:
+                case (int)TraineeType.Boxing:
                     sortedClassType = traineeList.TraineeLists.Where(
                     (trainee) => trainee.GetType() == typeof(BoxingTrainee)).
                     OrderBy(trainee => trainee.FullName);
 
                     break;
 
-                case 2:
+                case (int)TraineeType.Yoga:
                     sortedClassType = traineeList.TraineeLists.Where(
                     (trainee) => trainee.GetType() == typeof(YogaTrainee)).
                     OrderBy(trainee => trainee.FullName);
 
                     break;
 
-                case 3:
+                case (int)TraineeType.Weightlifting:
                     sortedClassType = traineeList.TraineeLists.Where(
                     (trainee) => trainee.GetType() == typeof(WeightliftingTrainee)).
                     OrderBy(trainee => trainee.FullName);
