@@ -218,10 +218,10 @@ namespace FitnessCenterWPF
 
             if (search.Length > 0)
             {
-                IEnumerable<Trainee> sortedName = traineeList.TraineeLists.Where(
+                IEnumerable<Trainee> foundTrainees = traineeList.TraineeLists.Where(
                     trainee => trainee.FullName.Contains(search));
 
-                MyGridSearch.ItemsSource = sortedName;
+                MyGridSearch.ItemsSource = foundTrainees;
             }
 
             // The box is cleared even when nothing was searched.
