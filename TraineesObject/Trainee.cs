@@ -59,7 +59,7 @@ namespace TraineesObject
         /// A delegate computes the day the membership ends, StartOfDate plus Duration months. A
         /// start date that is not MM-dd-yyyy gives no end date.
         /// </summary>
-        public string MyDelegate()
+        public string MembershipEnd()
         {
             Func<DateTime, int, DateTime> endOfMembership = (start, months) => start.AddMonths(months);
 

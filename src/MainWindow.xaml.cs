@@ -436,12 +436,12 @@ namespace FitnessCenterWPF
                     }
 
                     // Each trainee's output runs in this order: summary, coaching, locker, then
-                    // the MyDelegate text.
+                    // the membership end.
                     ServicesTextBlock.Text += aTrainee.ToString();
 
                     ServicesTextBlock.Text += aTrainee.CoachingAdvisor();
                     ServicesTextBlock.Text += aTrainee.Locker();
-                    ServicesTextBlock.Text += aTrainee.MyDelegate();
+                    ServicesTextBlock.Text += aTrainee.MembershipEnd();
 
                     ServicesTextBlock.Text += "------------------------------------------------------------\n";
 

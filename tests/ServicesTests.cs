@@ -6,8 +6,8 @@ using Xunit;
 namespace FitnessCenterWPF.Tests
 {
     /// <summary>
-    /// Services appends ToString(), CoachingAdvisor(), Locker() and MyDelegate() for each pending
-    /// trainee, after mapping the chosen type name back to a class.
+    /// Services appends ToString(), CoachingAdvisor(), Locker() and MembershipEnd() for each
+    /// pending trainee, after mapping the chosen type name back to a class.
     /// </summary>
     public class ServicesTests
     {
@@ -23,7 +23,7 @@ namespace FitnessCenterWPF.Tests
                 trainee.Duration = 3;
                 trainee.NumCrousesPerWeek = 5;
 
-                string services = trainee.ToString() + trainee.CoachingAdvisor() + trainee.Locker() + trainee.MyDelegate();
+                string services = trainee.ToString() + trainee.CoachingAdvisor() + trainee.Locker() + trainee.MembershipEnd();
 
                 Assert.Contains(trainee.GetType().Name, services);
                 Assert.Contains("11-30-2020", services);
@@ -43,7 +43,7 @@ namespace FitnessCenterWPF.Tests
         {
             ZumbaTrainee trainee = new ZumbaTrainee { StartOfDate = "2020-11-30", Duration = 3 };
 
-            Assert.Equal("Membership Ends: unknown, the start date is not MM-dd-yyyy\n", trainee.MyDelegate());
+            Assert.Equal("Membership Ends: unknown, the start date is not MM-dd-yyyy\n", trainee.MembershipEnd());
         }
 
         [Fact]
